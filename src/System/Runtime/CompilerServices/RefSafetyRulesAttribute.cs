@@ -8,8 +8,8 @@ internal sealed class RefSafetyRulesAttribute : Attribute
     /// <summary>
     /// The given rules version is kept in Version.
     /// </summary>
-    public RefSafetyRulesAttribute(int i)
+    public RefSafetyRulesAttribute(int version)
     {
-        Version = i;
+        Version = version;
     }
 }
